@@ -113,7 +113,7 @@ namespace LeitorCom
                             // "(imei,0,X)" index 2 is "X)", and the closing parenthesis is
                             // stripped below. A matching line with too few fields throws; the
                             // empty catch ends the tick, and the step is retried on the next one.
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
 
                             if (lines[2] != "")
                             {
@@ -135,7 +135,7 @@ namespace LeitorCom
                             // Same layout as the apn write: APN at 2, login at 3, password at 4.
                             // Only a non-empty APN advances the step; login and password may be
                             // empty.
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
 
                             if (lines[2] != "")
                             {
@@ -162,7 +162,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(ip,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
 
                             if (lines[3] != "")
                             {
@@ -192,7 +192,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(ver,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
 
                             if (lines[2] != "")
                             {
@@ -210,7 +210,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(uptime,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
 
                             if (lines[2] != "")
                             {
@@ -236,7 +236,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(speed,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
 
                             if (lines[2] != "")
                             {
@@ -258,7 +258,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(acc,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
 
                             // Only ignition values 0, 1 and 2 advance. Any other value keeps this
                             // step repeating until `p` reaches 350. The lock flag at index 3 is
@@ -302,7 +302,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(sleep,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
 
                             // Only 1 or 0 advance. Index 3 is copied as is, and index 4 carries
                             // the closing parenthesis.
@@ -336,7 +336,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(id,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
                             if (lines[2] != "")
                             {
                                 txt_sn.Text = lines[2];
@@ -353,7 +353,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(mile,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
                             if (lines[2] != "")
                             {
                                 txt_hodometro.Text = lines[2].Replace(")", "");
@@ -370,7 +370,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(blind,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
                             // 0 maps to FIFO and 1 to LIFO, the same codes btn_filaCom_Click
                             // sends. Any other value keeps this step repeating.
                             if (lines[2] != "" && lines[2].Replace(")","") == "0")
@@ -396,7 +396,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(ack,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
                             if (lines[2] != "" && lines[2] == "0")
                             {
                                 rb_desabilitarACK.Checked = true;
@@ -428,13 +428,13 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(timezone,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
                             // Both times are "hh:mm". For "(timezone,0,08:00,08:00)", HoraTCP is
                             // {"08","00"} and HoraSMS is {"08","00)"}, with the parenthesis
                             // removed below. An empty field gives a one-element array, so the
                             // minute is only read inside the non-empty check.
-                            string[] HoraTCP = lines[2].Split(":");
-                            string[] HoraSMS = lines[3].Split(":");
+                            string[] HoraTCP = lines[2].Split(':');
+                            string[] HoraSMS = lines[3].Split(':');
 
                             if (lines[2] != "")
                             {
@@ -461,7 +461,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(protocol,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
 
                             // 0, 1 and 6 are the only codes recognised, each checking one radio
                             // button. Any other code keeps this step repeating.
@@ -494,7 +494,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(shake,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
 
                             if (lines[2] != "")
                             {
@@ -542,7 +542,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(acchours,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
 
                             if(lines[2] != "")
                             {
@@ -560,7 +560,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(drivetype,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
 
                             if (lines[2] != "")
                             {
@@ -590,7 +590,7 @@ namespace LeitorCom
                     {
                         if (DisplaySerial.Lines[i].Contains("(driver,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(",");
+                            string[] lines = DisplaySerial.Lines[i].Split(',');
 
                             // The six driver values are joined back into one comma-separated
                             // field. This is the same order the factory write sends:

@@ -563,11 +563,12 @@ namespace LeitorCom
         /// <summary>
         /// This polls from the UI thread alongside the DataReceived event, and Invoke from the UI
         /// thread runs the handler inline. The IsOpen check skips ticks that arrive after the port
-        /// closed.
+        /// closed; the BytesToRead check skips ticks with nothing buffered, since under Mono
+        /// ReadExisting on an empty buffer waits out ReadTimeout and throws.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (serialPort.IsOpen == true)
+            if (serialPort.IsOpen == true && serialPort.BytesToRead > 0)
             {
                 this.Invoke(new EventHandler(receberDados));
             }

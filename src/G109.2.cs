@@ -672,14 +672,14 @@ public partial class G109 : Form
                             if (array2[6] != "")
                             {
                                 // Comma field 2 of part 5 is the signal level. Above 19 counts as
-                                // good and below 19 as low. Exactly 19 leaves the previous text,
-                                // and 0 replaces the low-signal text with the SIM message.
+                                // good and 19 or below as low, and 0 replaces the low-signal text
+                                // with the SIM message.
                                 int num = int.Parse(array2[5].Split(',')[2]);
                                 if (num > 19)
                                 {
                                     ((Control)txt_sinal).Text = "Marcação de rede bem sucedida! Sinal:" + num.ToString();
                                 }
-                                else if (num < 19)
+                                else if (num <= 19)
                                 {
                                     ((Control)txt_sinal).Text = "Rede com baixo nivel de sinal! Sinal:" + num.ToString();
                                 }
@@ -797,7 +797,7 @@ public partial class G109 : Form
 
         private void fusoNum(object sender, KeyPressEventArgs e)
         {
-            if (e.Handled.ToString() == "-")
+            if (e.KeyChar == '-')
             {
                 e.Handled = true;
             }

@@ -196,7 +196,7 @@ namespace LeitorCom
 
                             if (lines[2] != "")
                             {
-                                txt_firmware.Text = lines[2];
+                                txt_firmware.Text = lines[2].Replace(")", "");
                                 tempo = 94;
                                 serialPort.Write("(uptime,0)");
                             }
@@ -339,7 +339,7 @@ namespace LeitorCom
                             string[] lines = DisplaySerial.Lines[i].Split(',');
                             if (lines[2] != "")
                             {
-                                txt_sn.Text = lines[2];
+                                txt_sn.Text = lines[2].Replace(")", "");
                                 tempo = 89;
                                 serialPort.Write("(mile,0)");
                             }
@@ -566,7 +566,7 @@ namespace LeitorCom
                             {
                                 // 0 checks GPS and 1 checks G-sensor. Any other value keeps this
                                 // step repeating.
-                                if (lines[2] == "0")
+                                if (lines[2].Replace(")", "") == "0")
                                 {
                                     rb_gps.Checked = true;
                                     tempo = 80;
@@ -1196,10 +1196,7 @@ namespace LeitorCom
             {
                 if (ckb_extensao.Checked)
                 {
-                    // The values are written in a different order from the exact line the read
-                    // step looks for, so a reply echoing this order will not tick the box on
-                    // read-back.
-                    string cmd = "(808ext,1,30,31,E1,FC,FD,88,FE)";
+                    string cmd = "(808ext,1,30,31,E1,FE,FC,FD,88)";
                     serialPort.Write(cmd);
                 }
                 else

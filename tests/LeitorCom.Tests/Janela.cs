@@ -105,7 +105,7 @@ namespace LeitorCom.Tests
         {
             Thread.Sleep(40);
             var quadros = new List<string>();
-            foreach (Match m in Regex.Matches(Rastreador.ReadExisting(), @"\([^()]*\)"))
+            foreach (Match m in Regex.Matches(Rastreador.BytesToRead > 0 ? Rastreador.ReadExisting() : "", @"\([^()]*\)"))
             {
                 quadros.Add(m.Value);
             }

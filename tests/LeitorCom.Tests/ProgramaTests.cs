@@ -53,5 +53,19 @@ namespace LeitorCom.Tests
             Assert.Equal("Pós-Chave", documento.SelectSingleNode("/Perfil/ignicao").InnerText);
             File.Delete(arquivo);
         }
+
+        [Fact]
+        public void FusoNumRecusaMenosEAceitaDigito()
+        {
+            using (var janela = new Janela())
+            {
+                var menos = new KeyPressEventArgs('-');
+                janela.Chamar("fusoNum", menos);
+                Assert.True(menos.Handled);
+                var digito = new KeyPressEventArgs('5');
+                janela.Chamar("fusoNum", digito);
+                Assert.False(digito.Handled);
+            }
+        }
     }
 }

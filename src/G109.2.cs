@@ -394,7 +394,7 @@ public partial class G109 : Form
                     {
                         ((Control)txt_sensor).Text = ((XmlReader)xmlTextReader).ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "")
+                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "tipo_telemetria")
                     {
                         string text5 = ((XmlReader)xmlTextReader).ReadString();
                         if (text5 == "gps")

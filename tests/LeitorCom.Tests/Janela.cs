@@ -35,8 +35,11 @@ namespace LeitorCom.Tests
 
         public string Texto(string nome) => Campo<Control>(nome).Text;
 
-        public void Chamar(string metodo, EventArgs e = null) =>
-            typeof(G109).GetMethod(metodo, Membros).Invoke(Form, new object[] { null, e ?? EventArgs.Empty });
+        public void Chamar(string metodo, EventArgs e = null)
+        {
+            var metodoInfo = typeof(G109).GetMethod(metodo, Membros);
+            metodoInfo.Invoke(Form, metodoInfo.GetParameters().Length == 0 ? null : new object[] { null, e ?? EventArgs.Empty });
+        }
 
         public void Tick(string timer) => Chamar(timer + "_Tick");
 
@@ -55,8 +58,11 @@ namespace LeitorCom.Tests
             controle.PerformClick();
         }
 
-        /// <summary>Runs the action, answering each message box it opens; returns their texts.</summary>
-        public List<string> Responder(Action acao, DialogResult resposta = DialogResult.OK)
+        /// <summary>
+        /// Runs the action, answering each message box it opens, and giving each file dialog the
+        /// file name arquivo; returns the message boxes' texts.
+        /// </summary>
+        public List<string> Responder(Action acao, DialogResult resposta = DialogResult.OK, string arquivo = null)
         {
             var textos = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -68,6 +74,11 @@ namespace LeitorCom.Tests
                     {
                         textos.Add((string)caixa.GetType().GetField("msgbox_text", Membros).GetValue(caixa));
                         caixa.DialogResult = resposta;
+                    }
+                    if (caixa.GetType().Name == "DialogForm" && caixa.Visible)
+                    {
+                        Descendentes(caixa).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = arquivo;
+                        ((Button)caixa.AcceptButton).PerformClick();
                     }
                 }
             };
@@ -82,6 +93,9 @@ namespace LeitorCom.Tests
             }
             return textos;
         }
+
+        static IEnumerable<Control> Descendentes(Control pai) =>
+            pai.Controls.Cast<Control>().SelectMany(filho => new[] { filho }.Concat(Descendentes(filho)));
 
         /// <summary>Starts a pty pair, chooses one end in the port list and clicks Conectar.</summary>
         public void Conectar()

@@ -8,7 +8,7 @@ namespace LeitorCom.Tests
     public class SerialTests
     {
         /// <summary>The tracker's replies to the read sequence's queries.</summary>
-        static Dictionary<string, string> Respostas() => new Dictionary<string, string>
+        internal static Dictionary<string, string> Respostas() => new Dictionary<string, string>
         {
             ["(imei,0)"] = "(imei,0,860000000000001)",
             ["(apn,0)"] = "(apn,0,apn.exemplo,usuario,senha)",
@@ -51,7 +51,7 @@ namespace LeitorCom.Tests
             ("btn_telemetria", new[] { "(drivetype,1,0)", "(driver,1,50,50,50,60,30,30)" }),
         };
 
-        static Janela Conectada()
+        internal static Janela Conectada()
         {
             var janela = new Janela();
             janela.Conectar();

@@ -117,9 +117,13 @@ namespace LeitorCom.Tests
         /// <summary>The frames the program wrote since the last call.</summary>
         public List<string> Recebidos()
         {
-            Thread.Sleep(40);
+            var texto = "";
+            for (Thread.Sleep(40); Rastreador.BytesToRead > 0; Thread.Sleep(40))
+            {
+                texto += Rastreador.ReadExisting();
+            }
             var quadros = new List<string>();
-            foreach (Match m in Regex.Matches(Rastreador.BytesToRead > 0 ? Rastreador.ReadExisting() : "", @"\([^()]*\)"))
+            foreach (Match m in Regex.Matches(texto, @"\([^()]*\)"))
             {
                 quadros.Add(m.Value);
             }
@@ -130,7 +134,10 @@ namespace LeitorCom.Tests
         public void Enviar(string linha)
         {
             Rastreador.Write(linha + "\r\n");
-            Thread.Sleep(40);
+            for (var i = 0; i < 200 && Campo<SerialPort>("serialPort").BytesToRead < linha.Length + 2; i++)
+            {
+                Thread.Sleep(10);
+            }
             Tick("timer1");
         }
 

@@ -1616,7 +1616,7 @@ namespace LeitorCom
             // rb_gsensor
             // 
             this.rb_gsensor.AutoSize = true;
-            this.rb_gsensor.Location = new System.Drawing.Point(240, 23);
+            this.rb_gsensor.Location = new System.Drawing.Point(280, 23);
             this.rb_gsensor.Name = "rb_gsensor";
             this.rb_gsensor.TabIndex = 2;
             this.rb_gsensor.TabStop = true;

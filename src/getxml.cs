@@ -1,4 +1,5 @@
 using System.IO;
+using System.Security;
 
 //Este arquivo é aonde gero o arquivo XML com os dados passados pelo usuario. 
 
@@ -6,7 +7,7 @@ namespace LeitorCom
 {
     /// <summary>
     /// Writes device profiles as XML text line by line; each argument goes inside its element
-    /// exactly as received.
+    /// with the characters that XML reserves escaped, so the reader gets back the same text.
     /// </summary>
     public class getxml
     {
@@ -22,8 +23,8 @@ namespace LeitorCom
             writer = System.IO.File.CreateText(path);
             writer.WriteLine("<?xml version='1.0'?>");
             writer.WriteLine("<Perfil>");
-            writer.WriteLine("<name_perfil>" + nome + "</name_perfil>");
-            writer.WriteLine("<apn>" + apn + "</apn>");
+            writer.WriteLine("<name_perfil>" + SecurityElement.Escape(nome) + "</name_perfil>");
+            writer.WriteLine("<apn>" + SecurityElement.Escape(apn) + "</apn>");
             // Null and empty login both produce an empty login_apn element, so the element is
             // always present.
             if (login_apn == "")
@@ -32,7 +33,7 @@ namespace LeitorCom
             }
             if(login_apn != "")
             {
-                writer.WriteLine("<login_apn>" + login_apn + "</login_apn>");
+                writer.WriteLine("<login_apn>" + SecurityElement.Escape(login_apn) + "</login_apn>");
             }
             // Same rule for the password: senha_apn is always written, and left empty when there
             // is none.
@@ -42,20 +43,20 @@ namespace LeitorCom
             }
             if (senha_apn != "")
             {
-                writer.WriteLine("<senha_apn>" + senha_apn + "</senha_apn>");
+                writer.WriteLine("<senha_apn>" + SecurityElement.Escape(senha_apn) + "</senha_apn>");
             }
             
-            writer.WriteLine("<tempo_parado>" + tempoParado + "</tempo_parado>");
-            writer.WriteLine("<tempo_movimento>" + tempoMovimento + "</tempo_movimento>");
-            writer.WriteLine("<angulo>" + angulo + "</angulo>");
-            writer.WriteLine("<ip>" + ip + "</ip>");
-            writer.WriteLine("<porta>" + porta + "</porta>");
-            writer.WriteLine("<sleep>" + sleep + "</sleep>");
-            writer.WriteLine("<ignicao>" + ignicao + "</ignicao>");
-            writer.WriteLine("<trava>" + trava + "</trava>");
-            writer.WriteLine("<hodometro>" + hodometro + "</hodometro>");
-            writer.WriteLine("<velocidade>" + velocidade + "</velocidade>");
-            writer.WriteLine("<duracao>" + duracao + "</duracao>");
+            writer.WriteLine("<tempo_parado>" + SecurityElement.Escape(tempoParado) + "</tempo_parado>");
+            writer.WriteLine("<tempo_movimento>" + SecurityElement.Escape(tempoMovimento) + "</tempo_movimento>");
+            writer.WriteLine("<angulo>" + SecurityElement.Escape(angulo) + "</angulo>");
+            writer.WriteLine("<ip>" + SecurityElement.Escape(ip) + "</ip>");
+            writer.WriteLine("<porta>" + SecurityElement.Escape(porta) + "</porta>");
+            writer.WriteLine("<sleep>" + SecurityElement.Escape(sleep) + "</sleep>");
+            writer.WriteLine("<ignicao>" + SecurityElement.Escape(ignicao) + "</ignicao>");
+            writer.WriteLine("<trava>" + SecurityElement.Escape(trava) + "</trava>");
+            writer.WriteLine("<hodometro>" + SecurityElement.Escape(hodometro) + "</hodometro>");
+            writer.WriteLine("<velocidade>" + SecurityElement.Escape(velocidade) + "</velocidade>");
+            writer.WriteLine("<duracao>" + SecurityElement.Escape(duracao) + "</duracao>");
 
             writer.WriteLine("</Perfil>");
             // Close flushes the buffered lines; until it runs, the file on disk may be incomplete.
@@ -109,8 +110,8 @@ namespace LeitorCom
             writer = System.IO.File.CreateText(path);
             writer.WriteLine("<?xml version='1.0'?>");
             writer.WriteLine("<Perfil>");
-            writer.WriteLine("<name_perfil>" + nome + "</name_perfil>");
-            writer.WriteLine("<apn>" + apn + "</apn>");
+            writer.WriteLine("<name_perfil>" + SecurityElement.Escape(nome) + "</name_perfil>");
+            writer.WriteLine("<apn>" + SecurityElement.Escape(apn) + "</apn>");
             // As in criarXml, login_apn and senha_apn are always written, and left empty when null
             // or empty.
             if (login_apn == "")
@@ -119,7 +120,7 @@ namespace LeitorCom
             }
             if (login_apn != "")
             {
-                writer.WriteLine("<login_apn>" + login_apn + "</login_apn>");
+                writer.WriteLine("<login_apn>" + SecurityElement.Escape(login_apn) + "</login_apn>");
             }
             if (senha_apn == "")
             {
@@ -127,39 +128,39 @@ namespace LeitorCom
             }
             if (senha_apn != "")
             {
-                writer.WriteLine("<senha_apn>" + senha_apn + "</senha_apn>");
+                writer.WriteLine("<senha_apn>" + SecurityElement.Escape(senha_apn) + "</senha_apn>");
             }
-            writer.WriteLine("<tempo_parado>" + tempoParado + "</tempo_parado>");
-            writer.WriteLine("<tempo_movimento>" + tempoMovimento + "</tempo_movimento>");
-            writer.WriteLine("<angulo>" + angulo + "</angulo>");
-            writer.WriteLine("<tcp>" + tcp + "</tcp>");
-            writer.WriteLine("<ip>" + ip + "</ip>");
-            writer.WriteLine("<porta>" + porta + "</porta>");
+            writer.WriteLine("<tempo_parado>" + SecurityElement.Escape(tempoParado) + "</tempo_parado>");
+            writer.WriteLine("<tempo_movimento>" + SecurityElement.Escape(tempoMovimento) + "</tempo_movimento>");
+            writer.WriteLine("<angulo>" + SecurityElement.Escape(angulo) + "</angulo>");
+            writer.WriteLine("<tcp>" + SecurityElement.Escape(tcp) + "</tcp>");
+            writer.WriteLine("<ip>" + SecurityElement.Escape(ip) + "</ip>");
+            writer.WriteLine("<porta>" + SecurityElement.Escape(porta) + "</porta>");
             // Sleep elements go out as envio, intervalo, situacao, which differs from the
             // parameter order; pass these arguments by name to avoid swapping them.
-            writer.WriteLine("<envio_sleep>" + envioSleep + "</envio_sleep>");
-            writer.WriteLine("<intervalo_sleep>" + intervaloSleep + "</intervalo_sleep>");
-            writer.WriteLine("<situacao_sleep>" + situacaoSleep + "</situacao_sleep>");
-            writer.WriteLine("<ignicao>" + ignicao + "</ignicao>");
-            writer.WriteLine("<trava>" + trava + "</trava>");
-            writer.WriteLine("<hodometro>" + hodometro + "</hodometro>");
-            writer.WriteLine("<velocidade>" + velocidade + "</velocidade>");
-            writer.WriteLine("<duracao>" + duracao + "</duracao>");
-            writer.WriteLine("<fila>" + fila + "</fila>");
-            writer.WriteLine("<habilitar_ack>" + habilitarAck + "</habilitar_ack>");
-            writer.WriteLine("<ack_tempolimite>" + tempoLimite + "</ack_tempolimite>");
-            writer.WriteLine("<reenvio_ack>" + reenvioAck + "</reenvio_ack>");
-            writer.WriteLine("<limiar_alarme>" + limiarAlarme + "</limiar_alarme>");
-            writer.WriteLine("<vibracao_cons>" + vibracaoCons + "</vibracao_cons>");
-            writer.WriteLine("<extensao>" + extensao + "</extensao>");
-            writer.WriteLine("<h_tcp>" + hTCP + "</h_tcp>");
-            writer.WriteLine("<min_tcp>" + mTCP + "</min_tcp>");
-            writer.WriteLine("<h_sms>" + hSMS + "</h_sms>");
-            writer.WriteLine("<min_sms>" + mSMS + "</min_sms>");
-            writer.WriteLine("<protocolo>" + protocolo + "</protocolo>");
-            writer.WriteLine("<horimetro>" + horimetro + "</horimetro>");
-            writer.WriteLine("<telemetria>" + telemetria + "</telemetria>");
-            writer.WriteLine("<tipo_telemetria>" + tipoTelemetria + "</tipo_telemetria>");
+            writer.WriteLine("<envio_sleep>" + SecurityElement.Escape(envioSleep) + "</envio_sleep>");
+            writer.WriteLine("<intervalo_sleep>" + SecurityElement.Escape(intervaloSleep) + "</intervalo_sleep>");
+            writer.WriteLine("<situacao_sleep>" + SecurityElement.Escape(situacaoSleep) + "</situacao_sleep>");
+            writer.WriteLine("<ignicao>" + SecurityElement.Escape(ignicao) + "</ignicao>");
+            writer.WriteLine("<trava>" + SecurityElement.Escape(trava) + "</trava>");
+            writer.WriteLine("<hodometro>" + SecurityElement.Escape(hodometro) + "</hodometro>");
+            writer.WriteLine("<velocidade>" + SecurityElement.Escape(velocidade) + "</velocidade>");
+            writer.WriteLine("<duracao>" + SecurityElement.Escape(duracao) + "</duracao>");
+            writer.WriteLine("<fila>" + SecurityElement.Escape(fila) + "</fila>");
+            writer.WriteLine("<habilitar_ack>" + SecurityElement.Escape(habilitarAck) + "</habilitar_ack>");
+            writer.WriteLine("<ack_tempolimite>" + SecurityElement.Escape(tempoLimite) + "</ack_tempolimite>");
+            writer.WriteLine("<reenvio_ack>" + SecurityElement.Escape(reenvioAck) + "</reenvio_ack>");
+            writer.WriteLine("<limiar_alarme>" + SecurityElement.Escape(limiarAlarme) + "</limiar_alarme>");
+            writer.WriteLine("<vibracao_cons>" + SecurityElement.Escape(vibracaoCons) + "</vibracao_cons>");
+            writer.WriteLine("<extensao>" + SecurityElement.Escape(extensao) + "</extensao>");
+            writer.WriteLine("<h_tcp>" + SecurityElement.Escape(hTCP) + "</h_tcp>");
+            writer.WriteLine("<min_tcp>" + SecurityElement.Escape(mTCP) + "</min_tcp>");
+            writer.WriteLine("<h_sms>" + SecurityElement.Escape(hSMS) + "</h_sms>");
+            writer.WriteLine("<min_sms>" + SecurityElement.Escape(mSMS) + "</min_sms>");
+            writer.WriteLine("<protocolo>" + SecurityElement.Escape(protocolo) + "</protocolo>");
+            writer.WriteLine("<horimetro>" + SecurityElement.Escape(horimetro) + "</horimetro>");
+            writer.WriteLine("<telemetria>" + SecurityElement.Escape(telemetria) + "</telemetria>");
+            writer.WriteLine("<tipo_telemetria>" + SecurityElement.Escape(tipoTelemetria) + "</tipo_telemetria>");
             writer.WriteLine("</Perfil>");
             writer.Close();
         }

@@ -14,7 +14,8 @@ namespace LeitorCom.Tests
             var arquivo = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
             using (var janela = SerialTests.Conectada())
             {
-                janela.Campo<TextBox>("txt_perfil").Text = "frota";
+                janela.Campo<TextBox>("txt_perfil").Text = "frota & filhos";
+                janela.Campo<TextBox>("txt_senha").Text = "s&n<h>a";
                 janela.Campo<CheckBox>("ckb_extensao").Checked = true;
                 var campos = new[]
                 {

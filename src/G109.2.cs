@@ -207,12 +207,13 @@ public partial class G109 : Form
             {
                 return;
             }
+            XmlTextReader xmlTextReader = null;
             try
             {
-                // The reader is closed only after the loop finishes, not when an exception is
-                // thrown.
+                // The reader is closed after the loop finishes, or in the catch when an exception
+                // is thrown.
                 StreamReader input = new StreamReader(((FileDialog)openFileDialog1).FileName);
-                XmlTextReader xmlTextReader = new XmlTextReader(input);
+                xmlTextReader = new XmlTextReader(input);
                 // With no resolver, external entities and DTDs referenced by the profile are not
                 // fetched.
                 xmlTextReader.XmlResolver = null;
@@ -413,6 +414,10 @@ public partial class G109 : Form
             {
                 // Any failure while opening or parsing ends up here, and fields already read stay
                 // filled in.
+                if (xmlTextReader != null)
+                {
+                    ((XmlReader)xmlTextReader).Close();
+                }
                 MessageBox.Show("Security error.\n\nError message: " + ex.Message + "\n\nDetails:\n\n" + ex.StackTrace);
             }
         }

@@ -763,7 +763,8 @@ public partial class G109 : Form
         /// <summary>
         /// Polls in a 20-tick cycle: "(connect,0)" when time reaches 15, "(peripheral,0)" at 10,
         /// "(all)" at 5, and back to 20 at 0. The decrement happens whether or not the port is
-        /// open, but the reset to 20 happens only inside the open-port branch.
+        /// open, so a count that went below 0 while the port was closed is reset to 20 on the
+        /// first tick with the port open.
         /// </summary>
         private void tmrStatus_Tick(object sender, EventArgs e)
         {
@@ -782,7 +783,7 @@ public partial class G109 : Form
                 {
                     serialPort.Write("(all)");
                 }
-                if (time == 0)
+                if (time <= 0)
                 {
                     time = 20;
                 }

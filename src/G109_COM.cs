@@ -572,7 +572,7 @@ namespace LeitorCom
                                     tempo = 80;
                                     serialPort.Write("(driver,0)");
                                 }
-                                else if (lines[2] == "1")
+                                else if (lines[2].Replace(")", "") == "1")
                                 {
                                     rb_gsensor.Checked = true;
                                     tempo = 80;

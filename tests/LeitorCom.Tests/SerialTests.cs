@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO.Ports;
 using System.Windows.Forms;
 using Xunit;
 
@@ -154,8 +155,10 @@ namespace LeitorCom.Tests
                 janela.Campo<TextBox>("txt_apn").Clear();
                 var respostas = Respostas();
                 respostas["(apn,0)"] = "(apn,0,outra.apn,,)";
+                respostas["(drivetype,0)"] = "(drivetype,0,1)";
                 janela.Ler(respostas);
                 Assert.Equal("outra.apn", janela.Texto("txt_apn"));
+                Assert.True(janela.Campo<RadioButton>("rb_gsensor").Checked);
                 Assert.False(janela.Campo<Timer>("tmrConfig").Enabled);
             }
         }
@@ -275,13 +278,26 @@ namespace LeitorCom.Tests
         {
             using (var janela = Conectada())
             {
-                var polls = new List<string>();
-                for (var i = 0; i < 20; i++)
+                List<string> Ciclo()
+                {
+                    var polls = new List<string>();
+                    for (var i = 0; i < 20; i++)
+                    {
+                        janela.Tick("tmrStatus");
+                        polls.AddRange(janela.Recebidos());
+                    }
+                    return polls;
+                }
+                Assert.Equal(new[] { "(connect,0)", "(peripheral,0)", "(all)" }, Ciclo());
+                // Closed for more than a cycle, then open again: the polls resume.
+                var porta = janela.Campo<SerialPort>("serialPort");
+                porta.Close();
+                for (var i = 0; i < 25; i++)
                 {
                     janela.Tick("tmrStatus");
-                    polls.AddRange(janela.Recebidos());
                 }
-                Assert.Equal(new[] { "(connect,0)", "(peripheral,0)", "(all)" }, polls);
+                porta.Open();
+                Assert.Equal(new[] { "(connect,0)", "(peripheral,0)", "(all)" }, Ciclo());
 
                 janela.Enviar("(peripheral,0,acc:0;in1:0;out1:0;power:12480;bat:4100)");
                 Assert.Equal("12,480", janela.Texto("txt_potencia"));

@@ -1,9 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.IO;
-using System.IO.Ports;
-using System.Linq;
-using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -22,51 +18,51 @@ public partial class G109 : Form
             {
                 return;
             }
-            string text = "";
-            string text2 = "";
-            string text3 = "";
-            string text4 = "";
+            string horaTCP = "";
+            string minutoTCP = "";
+            string horaSMS = "";
+            string minutoSMS = "";
             // Each empty field shows its own message, and then the summary message below is also
             // shown. One click can open up to five boxes.
-            if (((Control)txt_horaTCP).Text != "")
+            if (txt_horaTCP.Text != "")
             {
-                text = ((Control)txt_horaTCP).Text;
+                horaTCP = txt_horaTCP.Text;
             }
             else
             {
-                int num = (int)MessageBox.Show("Favor marcar a hora da configuração TCP.");
+                MessageBox.Show("Favor marcar a hora da configuração TCP.");
             }
-            if (((Control)txt_minutoTCP).Text != "")
+            if (txt_minutoTCP.Text != "")
             {
-                text2 = ((Control)txt_minutoTCP).Text;
-            }
-            else
-            {
-                int num2 = (int)MessageBox.Show("Favor marcar o minuto da configuração TCP.");
-            }
-            if (((Control)txt_horaSMS).Text != "")
-            {
-                text3 = ((Control)txt_horaSMS).Text;
+                minutoTCP = txt_minutoTCP.Text;
             }
             else
             {
-                int num3 = (int)MessageBox.Show("Favor marcar a hora da configuração SMS.");
+                MessageBox.Show("Favor marcar o minuto da configuração TCP.");
             }
-            if (((Control)txt_minutoSMS).Text != "")
+            if (txt_horaSMS.Text != "")
             {
-                text4 = ((Control)txt_minutoSMS).Text;
-            }
-            else
-            {
-                int num4 = (int)MessageBox.Show("Favor marcar o minuto da configuração SMS.");
-            }
-            if (text != "" && text2 != "" && text3 != "" && text4 != "")
-            {
-                serialPort.Write("(timezone,1," + text + ":" + text2 + "," + text3 + ":" + text4 + ")");
+                horaSMS = txt_horaSMS.Text;
             }
             else
             {
-                int num5 = (int)MessageBox.Show("Favor informar todas as configurações do timezone.");
+                MessageBox.Show("Favor marcar a hora da configuração SMS.");
+            }
+            if (txt_minutoSMS.Text != "")
+            {
+                minutoSMS = txt_minutoSMS.Text;
+            }
+            else
+            {
+                MessageBox.Show("Favor marcar o minuto da configuração SMS.");
+            }
+            if (horaTCP != "" && minutoTCP != "" && horaSMS != "" && minutoSMS != "")
+            {
+                serialPort.Write("(timezone,1," + horaTCP + ":" + minutoTCP + "," + horaSMS + ":" + minutoSMS + ")");
+            }
+            else
+            {
+                MessageBox.Show("Favor informar todas as configurações do timezone.");
             }
         }
 
@@ -76,28 +72,28 @@ public partial class G109 : Form
             {
                 return;
             }
-            string text = "";
+            string codigo = "";
             // Radio buttons map to the protocol code: comFuncao to 6, semFuncao to 0 and mobicom
             // to 1. With none checked, nothing is sent.
             if (rb_comFuncao.Checked)
             {
-                text = "6";
+                codigo = "6";
             }
             else if (rb_semFuncao.Checked)
             {
-                text = "0";
+                codigo = "0";
             }
             else if (rb_mobicom.Checked)
             {
-                text = "1";
+                codigo = "1";
             }
-            if (text != "")
+            if (codigo != "")
             {
-                serialPort.Write("(protocol,1," + text + ")");
+                serialPort.Write("(protocol,1," + codigo + ")");
             }
             else
             {
-                int num = (int)MessageBox.Show("Favor marcar o tipo de protocolo será utilizado.");
+                MessageBox.Show("Favor marcar o tipo de protocolo será utilizado.");
             }
         }
 
@@ -109,12 +105,12 @@ public partial class G109 : Form
             }
             // The odometer text is sent as typed, e.g. "12345" sends "(mile,1,12345)". textNum
             // limits the typed keys to digits.
-            if (((Control)txt_hodometro).Text != "")
+            if (txt_hodometro.Text != "")
             {
-                serialPort.Write("(mile,1," + ((Control)txt_hodometro).Text + ")");
+                serialPort.Write("(mile,1," + txt_hodometro.Text + ")");
                 return;
             }
-            int num = (int)MessageBox.Show("Favor marcar o valor do hodometro.");
+            MessageBox.Show("Favor marcar o valor do hodometro.");
         }
 
         private void btn_horimetro_Click(object sender, EventArgs e)
@@ -124,12 +120,12 @@ public partial class G109 : Form
                 return;
             }
             // The hour-meter text is sent as typed, e.g. "250" sends "(acchours,1,250)".
-            if (((Control)txt_horimetro).Text != "")
+            if (txt_horimetro.Text != "")
             {
-                serialPort.Write("(acchours,1," + ((Control)txt_horimetro).Text + ")");
+                serialPort.Write("(acchours,1," + txt_horimetro.Text + ")");
                 return;
             }
-            int num = (int)MessageBox.Show("Favor marcar o valor do horimetro.");
+            MessageBox.Show("Favor marcar o valor do horimetro.");
         }
 
         private void btn_telemetria_Click(object sender, EventArgs e)
@@ -166,23 +162,17 @@ public partial class G109 : Form
                         serialPort.Write("(drivetype,1,1,1)");
                     }
                 }
-                // txt_sensor must hold at least six comma-separated values. With fewer, array[5]
+                // txt_sensor must hold at least six comma-separated values. With fewer, valores[5]
                 // throws and the catch shows the parameter-count message. Only the first six
                 // values are sent, so "1,2,3,4,5,6,7" sends "(driver,1,1,2,3,4,5,6)".
-                if (telemetria == 2 && ((Control)txt_sensor).Text != "")
+                if (telemetria == 2 && txt_sensor.Text != "")
                 {
-                    string[] array = ((Control)txt_sensor).Text.Split(',');
-                    // A trailing comma leaves array[5] empty, so nothing is sent and the countdown
+                    string[] valores = txt_sensor.Text.Split(',');
+                    // A trailing comma leaves valores[5] empty, so nothing is sent and the countdown
                     // runs on to 0, where the timer stops.
-                    if (array[5] != "")
+                    if (valores[5] != "")
                     {
-                        string arg = array[0];
-                        string arg2 = array[1];
-                        string arg3 = array[2];
-                        string arg4 = array[3];
-                        string arg5 = array[4];
-                        string arg6 = array[5];
-                        serialPort.Write("(driver,1," + arg + "," + arg2 + "," + arg3 + "," + arg4 + "," + arg5 + "," + arg6 + ")");
+                        serialPort.Write("(driver,1," + valores[0] + "," + valores[1] + "," + valores[2] + "," + valores[3] + "," + valores[4] + "," + valores[5] + ")");
                         // Setting 0 here lets the check below stop the timer on this same tick.
                         telemetria = 0;
                     }
@@ -195,15 +185,15 @@ public partial class G109 : Form
             }
             catch (Exception)
             {
-                int num = (int)MessageBox.Show("Erro ao definir configuração de telemetria, favor informar a quantidade certa de parametros necessário para enviar configuração.");
+                MessageBox.Show("Erro ao definir configuração de telemetria, favor informar a quantidade certa de parametros necessário para enviar configuração.");
             }
         }
 
         private void btn_perfil_Click(object sender, EventArgs e)
         {
-            ((FileDialog)openFileDialog1).FileName = "";
-            ((FileDialog)openFileDialog1).Filter = "XML Files (*.xml)|*.xml|All files (*.*)|*.*";
-            if (((CommonDialog)openFileDialog1).ShowDialog() != DialogResult.OK)
+            openFileDialog1.FileName = "";
+            openFileDialog1.Filter = "XML Files (*.xml)|*.xml|All files (*.*)|*.*";
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
@@ -212,203 +202,203 @@ public partial class G109 : Form
             {
                 // The reader is closed after the loop finishes, or in the catch when an exception
                 // is thrown.
-                StreamReader input = new StreamReader(((FileDialog)openFileDialog1).FileName);
+                StreamReader input = new StreamReader(openFileDialog1.FileName);
                 xmlTextReader = new XmlTextReader(input);
                 // With no resolver, external entities and DTDs referenced by the profile are not
                 // fetched.
                 xmlTextReader.XmlResolver = null;
                 // Elements are matched by name alone, wherever they sit in the document. If a name
                 // repeats, the last one wins.
-                while (((XmlReader)xmlTextReader).Read())
+                while (xmlTextReader.Read())
                 {
                     // ReadString moves the reader to the end tag, so the remaining checks in this
                     // pass see an EndElement and do not match.
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "name_perfil")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "name_perfil")
                     {
-                        ((Control)txt_perfil).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_perfil.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "apn")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "apn")
                     {
-                        ((Control)txt_apn).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_apn.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "login_apn")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "login_apn")
                     {
-                        ((Control)txt_login).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_login.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "senha_apn")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "senha_apn")
                     {
-                        ((Control)txt_senha).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_senha.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "tcp")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "tcp")
                     {
-                        string text = ((XmlReader)xmlTextReader).ReadString();
+                        string tipo = xmlTextReader.ReadString();
                         // Values other than "tcp" and "udp" leave the current radio selection as
                         // it is. The same holds for the sleep, ACK and protocol values below.
-                        if (text == "tcp")
+                        if (tipo == "tcp")
                         {
                             rb_tcp.Checked = true;
                         }
-                        if (text == "udp")
+                        if (tipo == "udp")
                         {
                             rb_udp.Checked = true;
                         }
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "ip")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "ip")
                     {
-                        ((Control)txt_ip).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_ip.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "porta")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "porta")
                     {
-                        ((Control)txt_porta).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_porta.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "tempo_parado")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "tempo_parado")
                     {
-                        ((Control)txt_tempoParado).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_tempoParado.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "tempo_movimento")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "tempo_movimento")
                     {
-                        ((Control)txt_tempoMovimento).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_tempoMovimento.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "angulo")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "angulo")
                     {
-                        ((Control)txt_angulo).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_angulo.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "ignicao")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "ignicao")
                     {
-                        ((Control)cb_tipoIgnicao).Text = ((XmlReader)xmlTextReader).ReadString();
+                        cb_tipoIgnicao.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "trava")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "trava")
                     {
-                        ((Control)cb_travaPosicao).Text = ((XmlReader)xmlTextReader).ReadString();
+                        cb_travaPosicao.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "envio_sleep")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "envio_sleep")
                     {
-                        ((Control)txt_envioSleep).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_envioSleep.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "intervalo_sleep")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "intervalo_sleep")
                     {
-                        ((Control)txt_intervaloSleep).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_intervaloSleep.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "situacao_sleep")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "situacao_sleep")
                     {
-                        string text2 = ((XmlReader)xmlTextReader).ReadString();
-                        if (text2 == "habilitado")
+                        string situacaoSleep = xmlTextReader.ReadString();
+                        if (situacaoSleep == "habilitado")
                         {
                             rb_habilitarSleep.Checked = true;
                         }
-                        else if (text2 == "desabilitado")
+                        else if (situacaoSleep == "desabilitado")
                         {
                             rb_desabilitarSleep.Checked = true;
                         }
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "hodometro")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "hodometro")
                     {
-                        ((Control)txt_hodometro).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_hodometro.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "velocidade")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "velocidade")
                     {
-                        ((Control)txt_velocidade).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_velocidade.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "duracao")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "duracao")
                     {
-                        ((Control)txt_duracao).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_duracao.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "fila")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "fila")
                     {
-                        ((Control)cb_fila).Text = ((XmlReader)xmlTextReader).ReadString();
+                        cb_fila.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "habilitar_ack")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "habilitar_ack")
                     {
-                        string text3 = ((XmlReader)xmlTextReader).ReadString();
-                        if (text3 == "desabilitado")
+                        string habilitarAck = xmlTextReader.ReadString();
+                        if (habilitarAck == "desabilitado")
                         {
                             rb_desabilitarACK.Checked = true;
                         }
-                        if (text3 == "habilitado")
+                        if (habilitarAck == "habilitado")
                         {
                             rb_habilitarACK.Checked = true;
                         }
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "ack_tempolimite")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "ack_tempolimite")
                     {
-                        ((Control)txt_limiteACK).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_limiteACK.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "reenvio_ack")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "reenvio_ack")
                     {
-                        ((Control)txt_reenvioACK).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_reenvioACK.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "limiar_alarme")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "limiar_alarme")
                     {
-                        ((Control)txt_limiarShake).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_limiarShake.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "vibracao_cons")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "vibracao_cons")
                     {
-                        ((Control)txt_temposShake).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_temposShake.Text = xmlTextReader.ReadString();
                     }
                     // Only "checked" changes the box. Any other value leaves ckb_extensao in its
                     // current state rather than clearing it.
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "extensao" && ((XmlReader)xmlTextReader).ReadString() == "checked")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "extensao" && xmlTextReader.ReadString() == "checked")
                     {
                         ckb_extensao.Checked = true;
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "h_tcp")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "h_tcp")
                     {
-                        ((Control)txt_horaTCP).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_horaTCP.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "min_tcp")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "min_tcp")
                     {
-                        ((Control)txt_minutoTCP).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_minutoTCP.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "h_sms")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "h_sms")
                     {
-                        ((Control)txt_horaSMS).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_horaSMS.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "min_sms")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "min_sms")
                     {
-                        ((Control)txt_minutoSMS).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_minutoSMS.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "protocolo")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "protocolo")
                     {
-                        string text4 = ((XmlReader)xmlTextReader).ReadString();
+                        string protocolo = xmlTextReader.ReadString();
                         // These values match what btn_salvarPerfil writes: sFuncao, cFuncao and
                         // outros for the three protocol buttons.
-                        if (text4 == "sFuncao")
+                        if (protocolo == "sFuncao")
                         {
                             rb_semFuncao.Checked = true;
                         }
-                        if (text4 == "cFuncao")
+                        if (protocolo == "cFuncao")
                         {
                             rb_comFuncao.Checked = true;
                         }
-                        if (text4 == "outros")
+                        if (protocolo == "outros")
                         {
                             rb_mobicom.Checked = true;
                         }
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "horimetro")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "horimetro")
                     {
-                        ((Control)txt_horimetro).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_horimetro.Text = xmlTextReader.ReadString();
                     }
                     // Loaded unchanged into txt_sensor, which the telemetria sequence later splits
                     // on commas.
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "telemetria")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "telemetria")
                     {
-                        ((Control)txt_sensor).Text = ((XmlReader)xmlTextReader).ReadString();
+                        txt_sensor.Text = xmlTextReader.ReadString();
                     }
-                    if (((XmlReader)xmlTextReader).NodeType == XmlNodeType.Element && ((XmlReader)xmlTextReader).Name == "tipo_telemetria")
+                    if (xmlTextReader.NodeType == XmlNodeType.Element && xmlTextReader.Name == "tipo_telemetria")
                     {
-                        string text5 = ((XmlReader)xmlTextReader).ReadString();
-                        if (text5 == "gps")
+                        string tipoTelemetria = xmlTextReader.ReadString();
+                        if (tipoTelemetria == "gps")
                         {
                             rb_gps.Checked = true;
                         }
-                        if (text5 == "gsensor")
+                        if (tipoTelemetria == "gsensor")
                         {
                             rb_gsensor.Checked = true;
                         }
                     }
                 }
-                ((XmlReader)xmlTextReader).Close();
+                xmlTextReader.Close();
             }
             catch (Exception ex)
             {
@@ -416,7 +406,7 @@ public partial class G109 : Form
                 // filled in.
                 if (xmlTextReader != null)
                 {
-                    ((XmlReader)xmlTextReader).Close();
+                    xmlTextReader.Close();
                 }
                 MessageBox.Show("Security error.\n\nError message: " + ex.Message + "\n\nDetails:\n\n" + ex.StackTrace);
             }
@@ -429,188 +419,185 @@ public partial class G109 : Form
         /// </summary>
         private void btn_salvarPerfil_Click(object sender, EventArgs e)
         {
-            string text = "";
-            string text2 = "";
-            string text3 = "";
+            string envioSleep = "";
+            string situacaoSleep = "";
+            string intervaloSleep = "";
             if (rb_habilitarSleep.Checked)
             {
-                text2 = "habilitado";
+                situacaoSleep = "habilitado";
             }
             else if (rb_desabilitarSleep.Checked)
             {
-                text2 = "desabilitado";
+                situacaoSleep = "desabilitado";
             }
             // An empty send-in-sleep field becomes "0", so it always passes the check below.
-            if (((Control)txt_envioSleep).Text == "")
+            if (txt_envioSleep.Text == "")
             {
-                text = "0";
+                envioSleep = "0";
             }
-            else if (((Control)txt_envioSleep).Text != "")
+            else if (txt_envioSleep.Text != "")
             {
-                text = ((Control)txt_envioSleep).Text;
+                envioSleep = txt_envioSleep.Text;
             }
-            if (((Control)txt_intervaloSleep).Text != "")
+            if (txt_intervaloSleep.Text != "")
             {
-                text3 = ((Control)txt_intervaloSleep).Text;
+                intervaloSleep = txt_intervaloSleep.Text;
             }
-            else if (((Control)txt_intervaloSleep).Text == "")
+            else if (txt_intervaloSleep.Text == "")
             {
-                text3 = "0";
+                intervaloSleep = "0";
             }
-            string text4 = ((Control)txt_velocidade).Text;
-            string text5 = ((Control)txt_duracao).Text;
-            string text6 = ((Control)txt_hodometro).Text;
-            if (((Control)txt_hodometro).Text != "")
+            string velocidade = txt_velocidade.Text;
+            string duracao = txt_duracao.Text;
+            string hodometro = txt_hodometro.Text;
+            if (txt_hodometro.Text != "")
             {
-                text6 = ((Control)txt_hodometro).Text;
+                hodometro = txt_hodometro.Text;
             }
-            else if (((Control)txt_hodometro).Text == "")
+            else if (txt_hodometro.Text == "")
             {
-                text6 = "0";
+                hodometro = "0";
             }
-            string text7 = ((Control)txt_ip).Text;
-            string text8 = ((Control)txt_porta).Text;
-            string text9 = "";
+            string ip = txt_ip.Text;
+            string porta = txt_porta.Text;
+            string tcp = "";
             if (rb_tcp.Checked)
             {
-                text9 = "tcp";
+                tcp = "tcp";
             }
             else if (rb_udp.Checked)
             {
-                text9 = "udp";
+                tcp = "udp";
             }
-            string text10 = "";
+            string habilitarAck = "";
             if (rb_habilitarACK.Checked)
             {
-                text10 = "habilitado";
+                habilitarAck = "habilitado";
             }
             else if (rb_desabilitarACK.Checked)
             {
-                text10 = "desabilitado";
+                habilitarAck = "desabilitado";
             }
-            string text11 = ((Control)txt_limiteACK).Text;
-            string text12 = ((Control)txt_reenvioACK).Text;
-            string text13 = ((Control)txt_limiarShake).Text;
-            string text14 = ((Control)txt_temposShake).Text;
-            string text15 = "";
+            string limiteAck = txt_limiteACK.Text;
+            string reenvioAck = txt_reenvioACK.Text;
+            string limiarShake = txt_limiarShake.Text;
+            string temposShake = txt_temposShake.Text;
+            string extensao = "";
             // Unchecked is stored as an empty string. Loading treats anything but "checked" as
             // leaving the box alone.
             if (ckb_extensao.Checked)
             {
-                text15 = "checked";
+                extensao = "checked";
             }
             else if (!ckb_extensao.Checked)
             {
-                text15 = "";
+                extensao = "";
             }
-            string text16 = "";
-            string text17 = "";
-            string text18 = "";
-            string text19 = "";
-            if (((Control)txt_horaTCP).Text == "")
+            string horaTCP = "";
+            string minutoTCP = "";
+            string horaSMS = "";
+            string minutoSMS = "";
+            if (txt_horaTCP.Text == "")
             {
-                text16 = "0";
+                horaTCP = "0";
             }
-            else if (((Control)txt_horaTCP).Text != "")
+            else if (txt_horaTCP.Text != "")
             {
-                text16 = ((Control)txt_horaTCP).Text;
+                horaTCP = txt_horaTCP.Text;
             }
-            if (((Control)txt_minutoTCP).Text == "")
+            if (txt_minutoTCP.Text == "")
             {
-                text17 = "0";
+                minutoTCP = "0";
             }
-            else if (((Control)txt_minutoTCP).Text != "")
+            else if (txt_minutoTCP.Text != "")
             {
-                text17 = ((Control)txt_minutoTCP).Text;
+                minutoTCP = txt_minutoTCP.Text;
             }
-            if (((Control)txt_horaSMS).Text == "")
+            if (txt_horaSMS.Text == "")
             {
-                text18 = "0";
+                horaSMS = "0";
             }
-            else if (((Control)txt_horaSMS).Text != "")
+            else if (txt_horaSMS.Text != "")
             {
-                text18 = ((Control)txt_horaSMS).Text;
+                horaSMS = txt_horaSMS.Text;
             }
-            if (((Control)txt_minutoSMS).Text == "")
+            if (txt_minutoSMS.Text == "")
             {
-                text19 = "0";
+                minutoSMS = "0";
             }
-            else if (((Control)txt_minutoSMS).Text != "")
+            else if (txt_minutoSMS.Text != "")
             {
-                text19 = ((Control)txt_minutoSMS).Text;
+                minutoSMS = txt_minutoSMS.Text;
             }
-            string text20 = "";
+            string protocolo = "";
             if (rb_comFuncao.Checked)
             {
-                text20 = "cFuncao";
+                protocolo = "cFuncao";
             }
             else if (rb_semFuncao.Checked)
             {
-                text20 = "sFuncao";
+                protocolo = "sFuncao";
             }
             else if (rb_mobicom.Checked)
             {
-                text20 = "outros";
+                protocolo = "outros";
             }
-            string text21 = "";
-            if (((Control)txt_horimetro).Text != "")
+            string horimetro = "";
+            if (txt_horimetro.Text != "")
             {
-                text21 = ((Control)txt_horimetro).Text;
+                horimetro = txt_horimetro.Text;
             }
-            else if (((Control)txt_horimetro).Text == "")
+            else if (txt_horimetro.Text == "")
             {
-                text21 = "0";
+                horimetro = "0";
             }
-            string text22 = "";
-            if (((Control)txt_sensor).Text != "")
+            string sensor = "";
+            if (txt_sensor.Text != "")
             {
-                text22 = ((Control)txt_sensor).Text;
+                sensor = txt_sensor.Text;
             }
             // If both buttons are checked, "gsensor" wins because it is assigned last.
-            string text23 = "";
+            string tipoTelemetria = "";
             if (rb_gps.Checked)
             {
-                text23 = "gps";
+                tipoTelemetria = "gps";
             }
             if (rb_gsensor.Checked)
             {
-                text23 = "gsensor";
+                tipoTelemetria = "gsensor";
             }
-            string text24 = ((Control)txt_login).Text;
-            string text25 = ((Control)txt_senha).Text;
-            string text26 = ((Control)txt_perfil).Text;
-            string text27 = ((Control)txt_apn).Text;
-            string text28 = ((Control)cb_fila).Text;
-            string text29 = ((Control)txt_tempoParado).Text;
-            string text30 = ((Control)txt_tempoMovimento).Text;
-            string text31 = ((Control)txt_angulo).Text;
-            string text32 = ((Control)cb_tipoIgnicao).Text;
-            string text33 = ((Control)cb_travaPosicao).Text;
+            string login = txt_login.Text;
+            string senha = txt_senha.Text;
+            string nome = txt_perfil.Text;
+            string apn = txt_apn.Text;
+            string fila = cb_fila.Text;
+            string tempoParado = txt_tempoParado.Text;
+            string tempoMovimento = txt_tempoMovimento.Text;
+            string angulo = txt_angulo.Text;
+            string ignicao = cb_tipoIgnicao.Text;
+            string trava = cb_travaPosicao.Text;
             // The profile name is checked first and reported on its own, since it also becomes the
             // suggested file name.
-            if (!(text26 != ""))
+            if (nome == "")
             {
-                int num = (int)MessageBox.Show("Favor informar o nome do Perfil!");
+                MessageBox.Show("Favor informar o nome do Perfil!");
                 return;
             }
             // Login, password, alarm threshold, vibration count and extensao are not in this list,
             // so they may be empty.
-            if (!(text27 != "") || !(text7 != "") || !(text8 != "") || !(text29 != "") || !(text21 != "") || !(text11 != "") || !(text12 != "") || !(text != "") || !(text30 != "") || !(text31 != "") || !(text32 != "") || !(text33 != "") || !(text3 != "") || !(text20 != "") || !(text16 != "") || !(text17 != "") || !(text18 != "") || !(text19 != "") || !(text2 != "") || !(text10 != "") || !(text33 != "") || !(text5 != "") || !(text4 != "") || !(text2 != "") || !(text28 != "") || !(text9 != "") || !(text22 != "") || !(text23 != ""))
+            if (apn == "" || ip == "" || porta == "" || tempoParado == "" || horimetro == "" || limiteAck == "" || reenvioAck == "" || envioSleep == "" || tempoMovimento == "" || angulo == "" || ignicao == "" || trava == "" || intervaloSleep == "" || protocolo == "" || horaTCP == "" || minutoTCP == "" || horaSMS == "" || minutoSMS == "" || situacaoSleep == "" || habilitarAck == "" || duracao == "" || velocidade == "" || fila == "" || tcp == "" || sensor == "" || tipoTelemetria == "")
             {
-                int num2 = (int)MessageBox.Show("Favor informar todos os campos para salvar o perfil.");
+                MessageBox.Show("Favor informar todos os campos para salvar o perfil.");
                 return;
             }
-            ((FileDialog)saveFileDialog1).Filter = "XML Files (*.xml)|*.xml|All files (*.*)|*.*";
-            ((FileDialog)saveFileDialog1).FileName = ((Control)txt_perfil).Text;
-            if (((CommonDialog)saveFileDialog1).ShowDialog() == DialogResult.OK)
+            saveFileDialog1.Filter = "XML Files (*.xml)|*.xml|All files (*.*)|*.*";
+            saveFileDialog1.FileName = txt_perfil.Text;
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
-                string filename = ((FileDialog)saveFileDialog1).FileName;
+                string filename = saveFileDialog1.FileName;
                 getxml getxml = new getxml();
-                if (!File.Exists(filename) || File.Exists(filename))
-                {
-                    getxml.criarXmlG109(filename, text26, text27, text24, text25, text29, text30, text31, text9, text7, text8, text2, text, text3, text32, text33, text6, text4, text5, text28, text10, text11, text12, text13, text14, text15, text16, text17, text18, text19, text20, text21, text22, text23);
-                }
-                ((CommonDialog)saveFileDialog1).Reset();
+                getxml.criarXmlG109(filename, nome, apn, login, senha, tempoParado, tempoMovimento, angulo, tcp, ip, porta, situacaoSleep, envioSleep, intervaloSleep, ignicao, trava, hodometro, velocidade, duracao, fila, habilitarAck, limiteAck, reenvioAck, limiarShake, temposShake, extensao, horaTCP, minutoTCP, horaSMS, minutoSMS, protocolo, horimetro, sensor, tipoTelemetria);
+                saveFileDialog1.Reset();
             }
         }
 
@@ -624,48 +611,47 @@ public partial class G109 : Form
             {
                 if (serialPort.IsOpen)
                 {
-                    TextBox textBox = txt_leitorSerial;
-                    int lines = textBox.Lines.Length;
+                    int linhas = txt_leitorSerial.Lines.Length;
                     // Nothing is parsed until the log holds at least one "(".
-                    if (((Control)txt_leitorSerial).Text.Contains("("))
+                    if (txt_leitorSerial.Text.Contains("("))
                     {
-                        for (int i = 0; i < lines; i++)
+                        for (int i = 0; i < linhas; i++)
                         {
-                            if (((Control)txt_leitorSerial).Text.Contains("") && textBox.Lines[i].Contains("power"))
+                            if (txt_leitorSerial.Lines[i].Contains("power"))
                             {
                                 // A power line is split on ';'. The fourth field holds "power:"
                                 // plus digits, which are shown with a comma before the last three
                                 // digits.
-                                string[] array = textBox.Lines[i].Split(';');
-                                if (array[3] != "")
+                                string[] campos = txt_leitorSerial.Lines[i].Split(';');
+                                if (campos[3] != "")
                                 {
                                     // Three digits, e.g. "power:123", become "0,123".
-                                    if (array[3].Replace("power:", "").ToString().Length == 3)
+                                    if (campos[3].Replace("power:", "").Length == 3)
                                     {
-                                        string text = array[3].Replace("power:", "").Substring(0, 1);
-                                        string text2 = array[3].Replace("power:", "").Substring(1);
-                                        ((Control)txt_potencia).Text = "0," + text + text2;
+                                        string inteiro = campos[3].Replace("power:", "").Substring(0, 1);
+                                        string fracao = campos[3].Replace("power:", "").Substring(1);
+                                        txt_potencia.Text = "0," + inteiro + fracao;
                                     }
                                     // Four digits, e.g. "power:1234", become "1,234".
-                                    if (array[3].Replace("power:", "").ToString().Length == 4)
+                                    if (campos[3].Replace("power:", "").Length == 4)
                                     {
-                                        string text3 = array[3].Replace("power:", "").Substring(0, 1);
-                                        string text4 = array[3].Replace("power:", "").Substring(1);
-                                        ((Control)txt_potencia).Text = text3 + "," + text4;
+                                        string inteiro = campos[3].Replace("power:", "").Substring(0, 1);
+                                        string fracao = campos[3].Replace("power:", "").Substring(1);
+                                        txt_potencia.Text = inteiro + "," + fracao;
                                     }
                                     // Five digits, e.g. "power:12345", become "12,345". Any other
                                     // length leaves txt_potencia unchanged.
-                                    if (array[3].Replace("power:", "").ToString().Length == 5)
+                                    if (campos[3].Replace("power:", "").Length == 5)
                                     {
-                                        string text5 = array[3].Replace("power:", "").Substring(0, 2);
-                                        string text6 = array[3].Replace("power:", "").Substring(2);
-                                        ((Control)txt_potencia).Text = text5 + "," + text6;
+                                        string inteiro = campos[3].Replace("power:", "").Substring(0, 2);
+                                        string fracao = campos[3].Replace("power:", "").Substring(2);
+                                        txt_potencia.Text = inteiro + "," + fracao;
                                     }
                                 }
                             }
                             // Status is read only from lines with "gprs,0", and only once the
                             // whole log contains "(all,0", the reply to the "(all)" poll.
-                            if (!((Control)txt_leitorSerial).Text.Contains("(all,0") || !textBox.Lines[i].Contains("gprs,0"))
+                            if (!txt_leitorSerial.Text.Contains("(all,0") || !txt_leitorSerial.Lines[i].Contains("gprs,0"))
                             {
                                 continue;
                             }
@@ -673,76 +659,76 @@ public partial class G109 : Form
                             // index 6 is read, and part 5 is itself split on ','. Too few parts,
                             // or a value that int.Parse rejects, throws into the empty catch. That
                             // ends parsing of all later lines for this change.
-                            string[] array2 = textBox.Lines[i].Split('*');
-                            if (array2[6] != "")
+                            string[] partes = txt_leitorSerial.Lines[i].Split('*');
+                            if (partes[6] != "")
                             {
                                 // Comma field 2 of part 5 is the signal level. Above 19 counts as
                                 // good and 19 or below as low, and 0 replaces the low-signal text
                                 // with the SIM message.
-                                int num = int.Parse(array2[5].Split(',')[2]);
-                                if (num > 19)
+                                int sinal = int.Parse(partes[5].Split(',')[2]);
+                                if (sinal > 19)
                                 {
-                                    ((Control)txt_sinal).Text = "Marcação de rede bem sucedida! Sinal:" + num.ToString();
+                                    txt_sinal.Text = "Marcação de rede bem sucedida! Sinal:" + sinal.ToString();
                                 }
-                                else if (num <= 19)
+                                else if (sinal <= 19)
                                 {
-                                    ((Control)txt_sinal).Text = "Rede com baixo nivel de sinal! Sinal:" + num.ToString();
+                                    txt_sinal.Text = "Rede com baixo nivel de sinal! Sinal:" + sinal.ToString();
                                 }
-                                if (num == 0)
+                                if (sinal == 0)
                                 {
-                                    ((Control)txt_sinal).Text = "SimCard não identificado ou fora de sinal.";
+                                    txt_sinal.Text = "SimCard não identificado ou fora de sinal.";
                                 }
                             }
-                            if (array2[6] != "")
+                            if (partes[6] != "")
                             {
                                 // Comma field 3 of part 5 is the server connection stage, 0
                                 // through 6. Any other value leaves txt_servidor unchanged.
-                                int num2 = int.Parse(array2[5].Split(',')[3]);
-                                if (num2 == 0)
+                                int servidor = int.Parse(partes[5].Split(',')[3]);
+                                if (servidor == 0)
                                 {
-                                    ((Control)txt_servidor).Text = "Modulo GSM ativado, porém sem sinal.";
+                                    txt_servidor.Text = "Modulo GSM ativado, porém sem sinal.";
                                 }
-                                if (num2 == 1)
+                                if (servidor == 1)
                                 {
-                                    ((Control)txt_servidor).Text = "Módulo GSM ativado e inicializado.";
+                                    txt_servidor.Text = "Módulo GSM ativado e inicializado.";
                                 }
-                                if (num2 == 2)
+                                if (servidor == 2)
                                 {
-                                    ((Control)txt_servidor).Text = "Módulo tentando conexão no serviço de rede.";
+                                    txt_servidor.Text = "Módulo tentando conexão no serviço de rede.";
                                 }
-                                if (num2 == 3)
+                                if (servidor == 3)
                                 {
-                                    ((Control)txt_servidor).Text = "Conectado no serviço de rede.";
+                                    txt_servidor.Text = "Conectado no serviço de rede.";
                                 }
-                                if (num2 == 4)
+                                if (servidor == 4)
                                 {
-                                    ((Control)txt_servidor).Text = "Tentando se conectar com servidor.";
+                                    txt_servidor.Text = "Tentando se conectar com servidor.";
                                 }
-                                if (num2 == 5)
+                                if (servidor == 5)
                                 {
-                                    ((Control)txt_servidor).Text = "Enviando informações de login.";
+                                    txt_servidor.Text = "Enviando informações de login.";
                                 }
-                                if (num2 == 6)
+                                if (servidor == 6)
                                 {
-                                    ((Control)txt_servidor).Text = "Servidor conectado com sucesso!";
+                                    txt_servidor.Text = "Servidor conectado com sucesso!";
                                 }
                             }
-                            if (array2[6] != "")
+                            if (partes[6] != "")
                             {
                                 // Comma field 6 of part 5 is the socket state, 0 through 2. Any
                                 // other value leaves txt_socket unchanged.
-                                int num3 = int.Parse(array2[5].Split(',')[6]);
-                                if (num3 == 0)
+                                int socket = int.Parse(partes[5].Split(',')[6]);
+                                if (socket == 0)
                                 {
-                                    ((Control)txt_socket).Text = "Socket Offline.";
+                                    txt_socket.Text = "Socket Offline.";
                                 }
-                                if (num3 == 1)
+                                if (socket == 1)
                                 {
-                                    ((Control)txt_socket).Text = "Conectando no Socket.";
+                                    txt_socket.Text = "Conectando no Socket.";
                                 }
-                                if (num3 == 2)
+                                if (socket == 2)
                                 {
-                                    ((Control)txt_socket).Text = "Socket Online.";
+                                    txt_socket.Text = "Socket Online.";
                                 }
                             }
                         }
@@ -754,9 +740,9 @@ public partial class G109 : Form
             }
             // This runs outside the try, so it applies even after a parse failure. Clear raises
             // TextChanged again, and that call finds no "(" and skips parsing.
-            if (((TextBoxBase)txt_leitorSerial).Lines.Length > 1000)
+            if (txt_leitorSerial.Lines.Length > 1000)
             {
-                ((TextBoxBase)txt_leitorSerial).Clear();
+                txt_leitorSerial.Clear();
             }
         }
 
@@ -769,7 +755,7 @@ public partial class G109 : Form
         private void tmrStatus_Tick(object sender, EventArgs e)
         {
             time--;
-            if (((Control)txt_leitorSerial).Text != null && serialPort.IsOpen)
+            if (txt_leitorSerial.Text != null && serialPort.IsOpen)
             {
                 if (time == 15)
                 {

@@ -12,7 +12,7 @@ namespace LeitorCom
         /// </summary>
         private int tempo = 99;
         private int SetTempo = 12;
-        private int p = 0;
+        private int ticksLeitura = 0;
         private int time = 20;
         private int TempoInicial = 7;
         private int configFabrica = 50;

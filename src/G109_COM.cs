@@ -15,24 +15,23 @@ namespace LeitorCom
         /// </summary>
         private void tmrConfig_Tick(object sender, EventArgs e)
         {
-            var DisplaySerial = (TextBox)txt_leitorSerial;
             // The line count is taken once, before this tick sends anything, so a step entered
             // during this tick only sees lines that were already in the log.
-            int Linhas = DisplaySerial.Lines.Length;
+            int Linhas = txt_leitorSerial.Lines.Length;
 
             try
             {
-                // `p` counts ticks since the read started and is reset only on success or by the
-                // dialog. It still advances when a tick throws.
-                p++;
+                // `ticksLeitura` counts ticks since the read started and is reset only on success
+                // or by the dialog. It still advances when a tick throws.
+                ticksLeitura++;
 
                 // After 350 ticks without reaching step 0, the user chooses: Yes restarts the
                 // read, No stops reading and keeps the fields filled so far, Cancel stops
                 // everything and clears the form. The rest of this tick still runs with whatever
                 // `tempo` the branch leaves.
-                if (p == 350)
+                if (ticksLeitura == 350)
                 {
-                    p = 0;
+                    ticksLeitura = 0;
                     tmrConfig.Enabled = false;
                     tmrStatus.Enabled = false;
                     DialogResult dialogResult = MessageBox.Show("Erro ao ler as configurações, tentar novamente?", "Erro na Leitura.", MessageBoxButtons.YesNoCancel);
@@ -60,7 +59,7 @@ namespace LeitorCom
                         btn_openPort.Text = "Desconectar";
                         timer1.Start();
                         txt_leitorSerial.Clear();
-                        p = 0;
+                        ticksLeitura = 0;
                         // `tempo` was set to 20 just above, so this always re-arms at 103 and the
                         // imei query goes out in this same tick.
                         if (tempo != 100)
@@ -71,7 +70,7 @@ namespace LeitorCom
                     }
                     else if (dialogResult == DialogResult.No)
                     {
-                        p = 0;
+                        ticksLeitura = 0;
                         tmrStatus.Enabled = true;
                         tmrConfig.Enabled = false;
                         portOpened();
@@ -107,17 +106,17 @@ namespace LeitorCom
                     // but `tempo` has already moved on after the first one.
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(imei,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(imei,0"))
                         {
                             // Replies are comma-separated with the value starting at index 2. For
                             // "(imei,0,X)" index 2 is "X)", and the closing parenthesis is
                             // stripped below. A matching line with too few fields throws; the
                             // empty catch ends the tick, and the step is retried on the next one.
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
 
-                            if (lines[2] != "")
+                            if (campos[2] != "")
                             {
-                                txt_imeiRastreador.Text = lines[2].Replace(")", "");
+                                txt_imeiRastreador.Text = campos[2].Replace(")", "");
                                 tempo = 97;
                                 serialPort.Write("(apn,0)");
 
@@ -130,27 +129,27 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(apn,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(apn,0"))
                         {
                             // Same layout as the apn write: APN at 2, login at 3, password at 4.
                             // Only a non-empty APN advances the step; login and password may be
                             // empty.
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
 
-                            if (lines[2] != "")
+                            if (campos[2] != "")
                             {
-                                txt_apn.Text = lines[2].Replace(")", "");
+                                txt_apn.Text = campos[2].Replace(")", "");
                                 tempo = 96;
                                 serialPort.Write("(ip,0)");
 
                             }
-                            if (lines[3] != "")
+                            if (campos[3] != "")
                             {
-                                txt_login.Text = lines[3].Replace(")", "");
+                                txt_login.Text = campos[3].Replace(")", "");
                             }
-                            if (lines[4] != "")
+                            if (campos[4] != "")
                             {
-                                txt_senha.Text = lines[4].Replace(")", "");
+                                txt_senha.Text = campos[4].Replace(")", "");
                             }
                         }
                     }
@@ -160,25 +159,25 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(ip,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(ip,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
 
-                            if (lines[3] != "")
+                            if (campos[3] != "")
                             {
-                                txt_ip.Text = lines[3].Replace(")", "");
+                                txt_ip.Text = campos[3].Replace(")", "");
                                 tempo = 95;
                                 serialPort.Write("(ver,0)");
                             }
-                            if(lines[4] != "")
+                            if(campos[4] != "")
                             {
-                                txt_porta.Text = lines[4].Replace(")", "");                                
+                                txt_porta.Text = campos[4].Replace(")", "");                                
                             }
-                            if(lines[5].Replace(")","") != "" && lines[5].Replace(")", "") == "1")
+                            if(campos[5].Replace(")","") != "" && campos[5].Replace(")", "") == "1")
                             {
                                 rb_tcp.Checked = true;
                             }
-                            else if(lines[5].Replace(")","") != "" && lines[5].Replace(")", "") == "0")
+                            else if(campos[5].Replace(")","") != "" && campos[5].Replace(")", "") == "0")
                             {
                                 rb_udp.Checked = true;
                             }                           
@@ -190,13 +189,13 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(ver,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(ver,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
 
-                            if (lines[2] != "")
+                            if (campos[2] != "")
                             {
-                                txt_firmware.Text = lines[2].Replace(")", "");
+                                txt_firmware.Text = campos[2].Replace(")", "");
                                 tempo = 94;
                                 serialPort.Write("(uptime,0)");
                             }
@@ -208,23 +207,23 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(uptime,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(uptime,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
 
-                            if (lines[2] != "")
+                            if (campos[2] != "")
                             {
-                                txt_tempoMovimento.Text = lines[2].Replace(")", "");
+                                txt_tempoMovimento.Text = campos[2].Replace(")", "");
                                 tempo = 93;
                                 serialPort.Write("(speed,0)");
                             }
-                            if(lines[3] != "")
+                            if(campos[3] != "")
                             {
-                                txt_tempoParado.Text = lines[3].Replace(")", "");
+                                txt_tempoParado.Text = campos[3].Replace(")", "");
                             }
-                            if(lines[4] != "")
+                            if(campos[4] != "")
                             {
-                                txt_angulo.Text = lines[4].Replace(")", "");
+                                txt_angulo.Text = campos[4].Replace(")", "");
                             }
                         }
                     }
@@ -234,19 +233,19 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(speed,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(speed,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
 
-                            if (lines[2] != "")
+                            if (campos[2] != "")
                             {
-                                txt_velocidade.Text = lines[2].Replace(")", "");
+                                txt_velocidade.Text = campos[2].Replace(")", "");
                                 tempo = 92;
                                 serialPort.Write("(acc,0)");
                             }
-                            if(lines[3] != "")
+                            if(campos[3] != "")
                             {
-                                txt_duracao.Text = lines[3].Replace(")", "");
+                                txt_duracao.Text = campos[3].Replace(")", "");
                             }
                         }
                     }
@@ -256,14 +255,14 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(acc,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(acc,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
 
                             // Only ignition values 0, 1 and 2 advance. Any other value keeps this
-                            // step repeating until `p` reaches 350. The lock flag at index 3 is
-                            // read either way.
-                            if (lines[2] != "" && lines[2] == "0")
+                            // step repeating until `ticksLeitura` reaches 350. The lock flag at
+                            // index 3 is read either way.
+                            if (campos[2] != "" && campos[2] == "0")
                             {
                                 // This text must stay identical to the choices
                                 // btn_tipoIgnicao_Click compares against: 0 Ignição Virtual, 1
@@ -272,23 +271,23 @@ namespace LeitorCom
                                 tempo = 91;
                                 serialPort.Write("(sleep,0)");
                             }
-                            else if (lines[2] != "" && lines[2] == "1")
+                            else if (campos[2] != "" && campos[2] == "1")
                             {
                                 cb_tipoIgnicao.Text = "Pós-Chave";
                                 tempo = 91;
                                 serialPort.Write("(sleep,0)");
                             }
-                            else if (lines[2] != "" && lines[2] == "2")
+                            else if (campos[2] != "" && campos[2] == "2")
                             {
                                 cb_tipoIgnicao.Text = "Ignição Virtual e Pós-Chave";
                                 tempo = 91;
                                 serialPort.Write("(sleep,0)");
                             }
-                            if(lines[3].Replace(")","") != "" && lines[3].Replace(")","") == "1")
+                            if(campos[3].Replace(")","") != "" && campos[3].Replace(")","") == "1")
                             {
                                 cb_travaPosicao.Text = "Habilitar";
                             }
-                            else if (lines[3].Replace(")", "") != "" && lines[3].Replace(")", "") == "0")
+                            else if (campos[3].Replace(")", "") != "" && campos[3].Replace(")", "") == "0")
                             {
                                 cb_travaPosicao.Text = "Desabilitar";
                             }
@@ -300,31 +299,31 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(sleep,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(sleep,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
 
                             // Only 1 or 0 advance. Index 3 is copied as is, and index 4 carries
                             // the closing parenthesis.
-                            if(lines[2] != "" && lines[2] == "1")
+                            if(campos[2] != "" && campos[2] == "1")
                             {
                                 rb_habilitarSleep.Checked = true;
                                 tempo = 90;
                                 serialPort.Write("(id,0)");
                             }
-                            if(lines[2] != "" && lines[2] == "0")
+                            if(campos[2] != "" && campos[2] == "0")
                             {
                                 rb_desabilitarSleep.Checked = true;
                                 tempo = 90;
                                 serialPort.Write("(id,0)");
                             }
-                            if(lines[3] != "")
+                            if(campos[3] != "")
                             {
-                                txt_envioSleep.Text = lines[3];
+                                txt_envioSleep.Text = campos[3];
                             }
-                            if(lines[4] != "")
+                            if(campos[4] != "")
                             {
-                                txt_intervaloSleep.Text = lines[4].Replace(")","");
+                                txt_intervaloSleep.Text = campos[4].Replace(")","");
                             }
                         }
                     }
@@ -334,12 +333,12 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(id,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(id,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
-                            if (lines[2] != "")
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
+                            if (campos[2] != "")
                             {
-                                txt_sn.Text = lines[2].Replace(")", "");
+                                txt_sn.Text = campos[2].Replace(")", "");
                                 tempo = 89;
                                 serialPort.Write("(mile,0)");
                             }
@@ -351,12 +350,12 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(mile,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(mile,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
-                            if (lines[2] != "")
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
+                            if (campos[2] != "")
                             {
-                                txt_hodometro.Text = lines[2].Replace(")", "");
+                                txt_hodometro.Text = campos[2].Replace(")", "");
                                 tempo = 88;
                                 serialPort.Write("(blind,0)");
                             }
@@ -368,19 +367,19 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(blind,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(blind,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
                             // 0 maps to FIFO and 1 to LIFO, the same codes btn_filaCom_Click
                             // sends. Any other value keeps this step repeating.
-                            if (lines[2] != "" && lines[2].Replace(")","") == "0")
+                            if (campos[2] != "" && campos[2].Replace(")","") == "0")
                             {
                                 cb_fila.Text = "FIFO";
                                 tempo = 87;
                                 serialPort.Write("(ack,0)");
 
                             }
-                            else if (lines[2] != "" && lines[2].Replace(")", "") == "1")
+                            else if (campos[2] != "" && campos[2].Replace(")", "") == "1")
                             {
                                 cb_fila.Text = "LIFO";
                                 tempo = 87;
@@ -394,29 +393,29 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(ack,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(ack,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
-                            if (lines[2] != "" && lines[2] == "0")
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
+                            if (campos[2] != "" && campos[2] == "0")
                             {
                                 rb_desabilitarACK.Checked = true;
                                 tempo = 86;
                                 serialPort.Write("(timezone,0)");
 
                             }
-                            if (lines[2] != "" && lines[2] == "1")
+                            if (campos[2] != "" && campos[2] == "1")
                             {
                                 rb_habilitarACK.Checked = true;
                                 tempo = 86;
                                 serialPort.Write("(timezone,0)");
                             }
-                            if(lines[3] != "")
+                            if(campos[3] != "")
                             {
-                                txt_limiteACK.Text = lines[3];
+                                txt_limiteACK.Text = campos[3];
                             }
-                            if(lines[4] != "")
+                            if(campos[4] != "")
                             {
-                                txt_reenvioACK.Text = lines[4].Replace(")","");
+                                txt_reenvioACK.Text = campos[4].Replace(")","");
                             }
                         }
                     }
@@ -426,22 +425,22 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(timezone,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(timezone,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
                             // Both times are "hh:mm". For "(timezone,0,08:00,08:00)", HoraTCP is
                             // {"08","00"} and HoraSMS is {"08","00)"}, with the parenthesis
                             // removed below. An empty field gives a one-element array, so the
                             // minute is only read inside the non-empty check.
-                            string[] HoraTCP = lines[2].Split(':');
-                            string[] HoraSMS = lines[3].Split(':');
+                            string[] HoraTCP = campos[2].Split(':');
+                            string[] HoraSMS = campos[3].Split(':');
 
-                            if (lines[2] != "")
+                            if (campos[2] != "")
                             {
                                 txt_horaTCP.Text = HoraTCP[0].Replace(")", "");
                                 txt_minutoTCP.Text = HoraTCP[1].Replace(")", "");
                             }
-                            if (lines[3] != "")
+                            if (campos[3] != "")
                             {
                                 txt_horaSMS.Text = HoraSMS[0].Replace(")", "");
                                 txt_minutoSMS.Text = HoraSMS[1].Replace(")", "");
@@ -459,25 +458,25 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(protocol,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(protocol,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
 
                             // 0, 1 and 6 are the only codes recognised, each checking one radio
                             // button. Any other code keeps this step repeating.
-                            if (lines[2] != "" && lines[2].Replace(")","") == "0")
+                            if (campos[2] != "" && campos[2].Replace(")","") == "0")
                             {
                                 rb_semFuncao.Checked = true;
                                 tempo = 84;
                                 serialPort.Write("(shake,0)");
                             }
-                            else if (lines[2] != "" && lines[2].Replace(")", "") == "1")
+                            else if (campos[2] != "" && campos[2].Replace(")", "") == "1")
                             {
                                 tempo = 84;
                                 serialPort.Write("(shake,0)");
                                 rb_mobicom.Checked = true;
                             }
-                            else if (lines[2] != "" && lines[2].Replace(")", "") == "6")
+                            else if (campos[2] != "" && campos[2].Replace(")", "") == "6")
                             {
                                 tempo = 84;
                                 serialPort.Write("(shake,0)");
@@ -492,19 +491,19 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(shake,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(shake,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
 
-                            if (lines[2] != "")
+                            if (campos[2] != "")
                             {
-                                txt_limiarShake.Text = lines[2];
+                                txt_limiarShake.Text = campos[2];
                                 tempo = 83;
                                 serialPort.Write("(808ext,0)");
                             }
-                            if(lines[3] != "")
+                            if(campos[3] != "")
                             {
-                                txt_temposShake.Text = lines[3].Replace(")", "");
+                                txt_temposShake.Text = campos[3].Replace(")", "");
                             }
                         }
                     }
@@ -514,20 +513,20 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(808ext,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(808ext,0"))
                         {
-                            var lines = DisplaySerial.Lines[i];
+                            var linha = txt_leitorSerial.Lines[i];
 
                             // The box is only ticked for a reply that exactly equals this text,
                             // with the values in this order. Any other reply with the prefix still
                             // advances, but it never unticks the box.
-                            if (lines == "(808ext,0,30,31,E1,FE,FC,FD,88)")
+                            if (linha == "(808ext,0,30,31,E1,FE,FC,FD,88)")
                             {
                                 ckb_extensao.Checked = true;
                             }
                             // Always true for a line that matched the prefix, so any 808ext reply
                             // advances.
-                            if (lines != "")
+                            if (linha != "")
                             {
                                 tempo = 82;
                                 serialPort.Write("(acchours,0)");
@@ -540,13 +539,13 @@ namespace LeitorCom
                 {
                     for (var i =0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(acchours,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(acchours,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
 
-                            if(lines[2] != "")
+                            if(campos[2] != "")
                             {
-                                txt_horimetro.Text = lines[2].Replace(")", "");
+                                txt_horimetro.Text = campos[2].Replace(")", "");
                                 serialPort.Write("(drivetype,0)");
                                 tempo = 81;
                             }
@@ -558,21 +557,21 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(drivetype,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(drivetype,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
 
-                            if (lines[2] != "")
+                            if (campos[2] != "")
                             {
                                 // 0 checks GPS and 1 checks G-sensor. Any other value keeps this
                                 // step repeating.
-                                if (lines[2].Replace(")", "") == "0")
+                                if (campos[2].Replace(")", "") == "0")
                                 {
                                     rb_gps.Checked = true;
                                     tempo = 80;
                                     serialPort.Write("(driver,0)");
                                 }
-                                else if (lines[2].Replace(")", "") == "1")
+                                else if (campos[2].Replace(")", "") == "1")
                                 {
                                     rb_gsensor.Checked = true;
                                     tempo = 80;
@@ -588,21 +587,21 @@ namespace LeitorCom
                 {
                     for (var i = 0; i < Linhas; i++)
                     {
-                        if (DisplaySerial.Lines[i].Contains("(driver,0"))
+                        if (txt_leitorSerial.Lines[i].Contains("(driver,0"))
                         {
-                            string[] lines = DisplaySerial.Lines[i].Split(',');
+                            string[] campos = txt_leitorSerial.Lines[i].Split(',');
 
                             // The six driver values are joined back into one comma-separated
                             // field. This is the same order the factory write sends:
                             // "(driver,1,50,50,50,60,30,30)" shows as "50,50,50,60,30,30".
-                            if (lines[2] != "")
+                            if (campos[2] != "")
                             {
-                                var speedUpDown = lines[2].Replace(",", "");
-                                var angleUpDown = lines[3].Replace(",", "");
-                                var fuseTime = lines[4].Replace(",", "");
-                                var lastTime = lines[5].Replace(",", "");
-                                var straight_line = lines[6].Replace(",", "");
-                                var sharp_turn = lines[7].Replace(")", "");
+                                var speedUpDown = campos[2].Replace(",", "");
+                                var angleUpDown = campos[3].Replace(",", "");
+                                var fuseTime = campos[4].Replace(",", "");
+                                var lastTime = campos[5].Replace(",", "");
+                                var straight_line = campos[6].Replace(",", "");
+                                var sharp_turn = campos[7].Replace(")", "");
 
                                 txt_sensor.Text = speedUpDown + "," + angleUpDown + "," + fuseTime + "," + lastTime + "," + straight_line + "," + sharp_turn;
 
@@ -618,7 +617,7 @@ namespace LeitorCom
                 // timer stops itself.
                 if (tempo == 0)
                 {
-                    p = 0;
+                    ticksLeitura = 0;
                     tmrStatus.Enabled = true;
                     portOpened();
                     tmrConfig.Enabled = false;

@@ -452,9 +452,8 @@ namespace LeitorCom
 
                 try
                 {
-                    // Both halves reduce to the caption being "Desconectar", so the teardown runs
-                    // even if the port is no longer open.
-                    if (btn_openPort.Text == "Desconectar" && serialPort.IsOpen || btn_openPort.Text == "Desconectar" && serialPort.IsOpen == false)
+                    // The teardown runs on the caption alone, even if the port is no longer open.
+                    if (btn_openPort.Text == "Desconectar")
                     {
                         // The status and poll timers stop along with the port, and the counters
                         // below are restored, so the next connection starts from the same state as

@@ -628,24 +628,24 @@ public partial class G109 : Form
                                     // Three digits, e.g. "power:123", become "0,123".
                                     if (campos[3].Replace("power:", "").Length == 3)
                                     {
-                                        string inteiro = campos[3].Replace("power:", "").Substring(0, 1);
-                                        string fracao = campos[3].Replace("power:", "").Substring(1);
-                                        txt_potencia.Text = "0," + inteiro + fracao;
+                                        string inicio = campos[3].Replace("power:", "").Substring(0, 1);
+                                        string resto = campos[3].Replace("power:", "").Substring(1);
+                                        txt_potencia.Text = "0," + inicio + resto;
                                     }
                                     // Four digits, e.g. "power:1234", become "1,234".
                                     if (campos[3].Replace("power:", "").Length == 4)
                                     {
-                                        string inteiro = campos[3].Replace("power:", "").Substring(0, 1);
-                                        string fracao = campos[3].Replace("power:", "").Substring(1);
-                                        txt_potencia.Text = inteiro + "," + fracao;
+                                        string inicio = campos[3].Replace("power:", "").Substring(0, 1);
+                                        string resto = campos[3].Replace("power:", "").Substring(1);
+                                        txt_potencia.Text = inicio + "," + resto;
                                     }
                                     // Five digits, e.g. "power:12345", become "12,345". Any other
                                     // length leaves txt_potencia unchanged.
                                     if (campos[3].Replace("power:", "").Length == 5)
                                     {
-                                        string inteiro = campos[3].Replace("power:", "").Substring(0, 2);
-                                        string fracao = campos[3].Replace("power:", "").Substring(2);
-                                        txt_potencia.Text = inteiro + "," + fracao;
+                                        string inicio = campos[3].Replace("power:", "").Substring(0, 2);
+                                        string resto = campos[3].Replace("power:", "").Substring(2);
+                                        txt_potencia.Text = inicio + "," + resto;
                                     }
                                 }
                             }

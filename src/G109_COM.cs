@@ -777,7 +777,10 @@ namespace LeitorCom
 
         private void btn_salvarDisplay_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(txt_leitorSerial.Text);
+            if (txt_leitorSerial.Text != "")
+            {
+                Clipboard.SetText(txt_leitorSerial.Text);
+            }
         }
 
         /// <summary>

@@ -147,6 +147,7 @@ namespace LeitorCom.Tests
                 Assert.Contains("(driver,0,50,50,50,60,30,30)", Clipboard.GetText());
                 janela.Clicar("btn_limparDisplay");
                 Assert.Equal("", janela.Texto("txt_leitorSerial"));
+                janela.Clicar("btn_salvarDisplay");
 
                 janela.Clicar("btn_pausarDisplay");
                 janela.Clicar("btn_lerConfig");
